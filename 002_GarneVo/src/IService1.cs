@@ -1,3 +1,4 @@
+using System.Runtime.Serialization;
 using System.ServiceModel;
 using System.ServiceModel.Web;
 
@@ -322,5 +323,25 @@ namespace GarneVo
            ResponseFormat = WebMessageFormat.Json)]
         string ViewDevicedetails(string deviceId);
         #endregion Devices
+    }
+
+    [DataContract]
+    public class CompositeType
+    {
+        [DataMember]
+        public bool BoolValue { get; set; }
+
+        [DataMember]
+        public string StringValue { get; set; }
+    }
+
+    [DataContract]
+    public class ImagesForCitation
+    {
+        [DataMember]
+        public byte[] CitingOfficerSign { get; set; }
+
+        [DataMember]
+        public byte[] LocationSkech { get; set; }
     }
 }

@@ -1868,7 +1868,7 @@ namespace GarneVo
             string filenameExtension1 = null;
             fileName = "Ticket" + " " + citationno;
             byte[] bytes1 = ReportViewer1.ServerReport.Render("PDF", null, out mimeType1, out encoding1, out filenameExtension1, out streamids1, out warnings1);
-            FileStream fs1 = new FileStream(HostingEnvironment.MapPath("~/PDF//" + fileName.Trim() + ".pdf"), FileMode.Create); //this is the file on your server you want to wirte too
+            FileStream fs1 = new FileStream(HostingEnvironment.MapPath("~/PDF//" + fileName.Trim() + ".pdf") ?? Path.Combine(HostingEnvironment.ApplicationPhysicalPath, "PDF", fileName.Trim() + ".pdf"), FileMode.Create); //this is the file on your server you want to wirte too
             fs1.Write(bytes1, 0, bytes1.Length);
             fs1.Close();
             return System.Configuration.ConfigurationManager.AppSettings["PDFPath"].ToString() + fileName.Trim() + ".PDF";
