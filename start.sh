@@ -52,6 +52,8 @@ http {
   server {
     listen 127.0.0.1:8088;
     root $root/002_GarneVo/src;
+    # getpdf's files, served as IIS would: without regard to the case of the extension
+    location /PDF/ { rewrite ^(.+)\.PDF\$ \$1.pdf break; }
     location / {
       fastcgi_pass 127.0.0.1:9000;
       include /etc/nginx/fastcgi_params;

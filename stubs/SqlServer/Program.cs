@@ -25,7 +25,7 @@ namespace SqlServerStandIn
         static void Main(string[] args)
         {
             int port = int.Parse(args[0]);
-            connectionString = "Data Source=" + args[1];
+            connectionString = "Data Source=" + args[1] + ";Journal Mode=WAL;Default Timeout=30";
             TSql.RegisterFunctions();
             if (!File.Exists(args[1])) CreateDatabase(File.ReadAllText(args[2]));
             var listener = new TcpListener(IPAddress.Loopback, port);
@@ -34,19 +34,14 @@ namespace SqlServerStandIn
             while (true)
             {
                 TcpClient client = listener.AcceptTcpClient();
-                new Thread(() => new Session(client, Open()).Run()) { IsBackground = true }.Start();
+                new Thread(() => new Session(client).Run()) { IsBackground = true }.Start();
             }
         }
 
-        static SqliteConnection Open()
+        public static SqliteConnection Open()
         {
             var db = new SqliteConnection(connectionString);
             db.Open();
-            using (var cmd = db.CreateCommand())
-            {
-                cmd.CommandText = "PRAGMA journal_mode=WAL; PRAGMA busy_timeout=30000;";
-                cmd.ExecuteNonQuery();
-            }
             return db;
         }
 
@@ -172,22 +167,22 @@ namespace SqlServerStandIn
         const byte Tabular = 0x04;
         readonly TcpClient client;
         readonly Stream stream;
-        readonly SqliteConnection db;
-        readonly Engine engine;
+        SqliteConnection db;
+        Engine engine;
         long transaction;
 
-        public Session(TcpClient client, SqliteConnection db)
+        public Session(TcpClient client)
         {
             this.client = client;
             stream = client.GetStream();
-            this.db = db;
-            engine = new Engine(db);
         }
 
         public void Run()
         {
             try
             {
+                db = Program.Open();
+                engine = new Engine(db);
                 byte type;
                 byte[] message;
                 while (Read(out type, out message)) Answer(type, message);
@@ -196,8 +191,7 @@ namespace SqlServerStandIn
             catch (Exception e) { Console.WriteLine(e); }
             finally
             {
-                if (transaction != 0) engine.Run("ROLLBACK", null);
-                db.Dispose();
+                if (db != null) db.Dispose(); // an open transaction is rolled back
                 client.Close();
             }
         }
@@ -304,8 +298,10 @@ namespace SqlServerStandIn
             while (!r.End)
             {
                 string pname = r.Unicode(r.Byte()).ToLowerInvariant();
-                r.Byte(); // status flags
-                parameters.Add(new KeyValuePair<string, object>(pname, r.TypedValue()));
+                byte status = r.Byte();
+                object value = r.TypedValue();
+                if ((status & 0x02) == 0) // 0x02: the caller asks for the parameter's default
+                    parameters.Add(new KeyValuePair<string, object>(pname, value));
             }
             if (name == "#10") // sp_executesql: statement, declarations, then the values
             {

@@ -217,11 +217,19 @@ namespace SqlServerStandIn
         static string CreateTable(List<string> tokens)
         {
             var output = new List<string>();
+            bool identity = false;
             for (int i = 0; i < tokens.Count; i++)
             {
                 string t = tokens[i];
+                if (identity && Is(t, "KEY"))
+                {
+                    output.Add("KEY AUTOINCREMENT"); // numbers are not reused, as with IDENTITY
+                    identity = false;
+                    continue;
+                }
                 if (Is(t, "IDENTITY"))
                 {
+                    identity = true;
                     output[output.Count - 1] = "INTEGER";
                     if (i + 1 < tokens.Count && tokens[i + 1] == "(") i = tokens.IndexOf(")", i);
                     continue;
