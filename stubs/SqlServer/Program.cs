@@ -120,6 +120,9 @@ namespace SqlServerStandIn
                             {
                                 try { row[i] = reader.GetValue(i); }
                                 catch (Exception) { row[i] = DBNull.Value; }
+                                // a computed date (CONVERT, GETDATE) is datetime, as SQL Server types it
+                                if (result.DeclaredTypes[i] == "" && row[i] is string && Regex.IsMatch((string)row[i], @"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d{3}$"))
+                                    row[i] = DateTime.ParseExact((string)row[i], "yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
                             }
                             result.Rows.Add(row);
                         }

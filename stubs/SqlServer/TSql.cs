@@ -120,8 +120,36 @@ namespace SqlServerStandIn
                     tokens[i] = "tsql_convert";
                 }
             }
+            if (Is(tokens[0], "SELECT")) NameColumnsAsWritten(tokens);
             int pos = 0;
             return string.Join(" ", Level(tokens, ref pos, null));
+        }
+
+        /// <summary>
+        /// SQL Server names a plain column of the select list as the query writes it, where SQLite takes
+        /// the table's spelling: "select data" gives "data" for a column declared Data. Adds AS name.
+        /// </summary>
+        static void NameColumnsAsWritten(List<string> tokens)
+        {
+            int start = 1;
+            if (Is(tokens[start], "DISTINCT")) start++;
+            if (Is(tokens[start], "TOP")) start += tokens[start + 1] == "(" ? 4 : 2;
+            int depth = 0;
+            for (int i = start; i <= tokens.Count; i++)
+            {
+                string t = i < tokens.Count ? tokens[i] : null;
+                if (t == "(") depth++;
+                if (t == ")") depth--;
+                if (depth != 0 || !(t == null || t == "," || Is(t, "FROM"))) continue;
+                string last = tokens[i - 1].Trim('[', ']');
+                if ((i - start == 1 || (i - start == 3 && tokens[i - 2] == ".")) && Regex.IsMatch(last, @"^[A-Za-z_]\w*$") && !Boundaries.Contains(last))
+                {
+                    tokens.Insert(i, "AS [" + last + "]");
+                    i++;
+                }
+                if (t != ",") break;
+                start = i + 1;
+            }
         }
 
         /// <summary>
