@@ -77,7 +77,7 @@ namespace GarneVo.Tests
         {
             string citation = "E" + Service.NewId("");
             Service.Ticket(citation, "M", "SAVED", Service.NewId("o"), new DateTime(2026, 12, 1));
-            JToken parameters = Service.Json("{\"p\":" + Service.Call(s => s.GetReportParameters(citation)) + "}")["p"][0];
+            JToken parameters = JArray.Parse(Service.Call(s => s.GetReportParameters(citation))).Single();
             Assert.Equal("D", (string)parameters["subjectType"]);
             Assert.Equal("radar checked", (string)parameters["officernotes"]);
             string url = Service.Call(s => s.getpdf(citation));
