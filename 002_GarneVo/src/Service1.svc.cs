@@ -16,6 +16,7 @@ using System.Web.Hosting;
 
 namespace GarneVo
 {
+    [System.ServiceModel.ServiceBehavior(InstanceContextMode = System.ServiceModel.InstanceContextMode.PerCall)]
     public class Service1 : IService1
     {
         public ReportParameter rptParam1;

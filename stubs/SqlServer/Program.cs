@@ -326,6 +326,7 @@ namespace SqlServerStandIn
             }
             catch (SqlError e)
             {
+                Console.WriteLine("{0:HH:mm:ss.fff} error {1}: {2}", DateTime.Now, e.Number, e.Message);
                 w.Error(e.Number, e.Message);
                 if (rpc) { w.Bytes(0x79, 0x01, 0x00, 0x00, 0x00); w.Done(0xFE, 0x02, 0xE0, 0); }
                 else w.Done(0xFD, 0x02, 0xC1, 0);
@@ -355,16 +356,29 @@ namespace SqlServerStandIn
         {
             int request = BitConverter.ToUInt16(m, BitConverter.ToInt32(m, 0));
             byte[] id;
+            try
+            {
+                // IMMEDIATE takes the write lock first, so writers queue as on SQL Server; a deferred
+                // transaction that read first could not write once another writer had committed.
+                // A rollback after SQLite has ended the transaction itself (on an error) has nothing to do.
+                if (request == 5) engine.Run("BEGIN IMMEDIATE", null);
+                else engine.Run(request == 7 ? "COMMIT" : "ROLLBACK", null);
+            }
+            catch (SqlError e) when (request != 7 && e.Message.Contains("no transaction is active")) { }
+            catch (SqlError e)
+            {
+                w.Error(e.Number, e.Message);
+                w.Done(0xFD, 0x02, 0, 0);
+                return;
+            }
             if (request == 5)
             {
-                engine.Run("BEGIN", null);
                 transaction = DateTime.Now.Ticks;
                 id = BitConverter.GetBytes(transaction);
                 w.Bytes(0xE3, 0x0B, 0x00, 0x08, 0x08); w.Bytes(id); w.Byte(0x00);
             }
             else
             {
-                engine.Run(request == 7 ? "COMMIT" : "ROLLBACK", null);
                 id = BitConverter.GetBytes(transaction);
                 transaction = 0;
                 w.Bytes(0xE3, 0x0B, 0x00, (byte)(request == 7 ? 0x09 : 0x0A), 0x00, 0x08); w.Bytes(id);
