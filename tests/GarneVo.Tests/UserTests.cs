@@ -29,6 +29,9 @@ namespace GarneVo.Tests
             string hash = handler.EncryptPassword();
             string json = "{\"HQ_Users\":[{\"UserId\":\"" + user + "\",\"Password\":\"" + hash + "\",\"SaltValue\":\"" + handler.SaltValue + "\"}]}";
             Assert.Equal("Successfully Changed", Service.Call(s => s.ChangePassword(json)));
+            // each call reads the row afresh: a context kept from an earlier call would not find it changed
+            Service.Sql("UPDATE HQ_Users SET FirstName = 'Anna' WHERE UserId = @p0", user);
+            Assert.Equal("Successfully Changed", Service.Call(s => s.ChangePassword(json)));
             JObject login = Service.Json(Service.Call(s => s.validatelogin(user, "Secret123")));
             Assert.Equal(user, (string)login["Loginauthentication"][0]["UserId"]);
             Assert.Equal("", Service.Call(s => s.validatelogin(user, "Secret124")));
