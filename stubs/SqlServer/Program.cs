@@ -96,7 +96,6 @@ namespace SqlServerStandIn
 
         Result Execute(List<string> statement, Dictionary<string, object> parameters)
         {
-            if (TSql.Is(statement[0], "SET") && statement.Count > 1 && TSql.Is(statement[1], "NOCOUNT")) return new Result();
             using (SqliteCommand cmd = db.CreateCommand())
             {
                 cmd.CommandText = TSql.ToSqlite(statement);
@@ -146,8 +145,6 @@ namespace SqlServerStandIn
             if (value == null) return DBNull.Value;
             if (value is DateTime) return TSql.Canonical((DateTime)value);
             if (value is bool) return (bool)value ? 1L : 0L;
-            if (value is decimal) return (double)(decimal)value;
-            if (value is Guid) return value.ToString();
             return value;
         }
 
@@ -500,7 +497,7 @@ namespace SqlServerStandIn
             byte type = Byte();
             switch (type)
             {
-                case 0x26: case 0x68: case 0x6D: case 0x6F: case 0x6E: case 0x24: // INTN BITN FLTN DATETIMN MONEYN GUID
+                case 0x26: case 0x68: case 0x6D: case 0x6F: // INTN BITN FLTN DATETIMN
                 {
                     Byte();
                     int n = Byte();
@@ -509,20 +506,7 @@ namespace SqlServerStandIn
                     if (type == 0x26) return n == 1 ? b[0] : n == 2 ? BitConverter.ToInt16(b, 0) : n == 4 ? BitConverter.ToInt32(b, 0) : (object)BitConverter.ToInt64(b, 0);
                     if (type == 0x68) return b[0] != 0;
                     if (type == 0x6D) return n == 4 ? BitConverter.ToSingle(b, 0) : BitConverter.ToDouble(b, 0);
-                    if (type == 0x24) return new Guid(b);
-                    if (type == 0x6E) return n == 4 ? BitConverter.ToInt32(b, 0) / 10000m : (((long)BitConverter.ToInt32(b, 0) << 32) | BitConverter.ToUInt32(b, 4)) / 10000m;
-                    if (n == 4) return new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2));
                     return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b, 0)).AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) / 0.3));
-                }
-                case 0x6A: case 0x6C: // DECIMALN NUMERICN
-                {
-                    Byte(); Byte(); int scale = Byte();
-                    int n = Byte();
-                    if (n == 0) return null;
-                    byte[] b = Take(n);
-                    decimal magnitude = 0;
-                    for (int i = n - 1; i >= 1; i--) magnitude = magnitude * 256 + b[i];
-                    return (b[0] == 1 ? magnitude : -magnitude) / (decimal)Math.Pow(10, scale);
                 }
                 case 0x28: // DATEN
                 {
@@ -530,17 +514,6 @@ namespace SqlServerStandIn
                     if (n == 0) return null;
                     byte[] b = Take(3);
                     return new DateTime(1, 1, 1).AddDays(b[0] | (b[1] << 8) | (b[2] << 16));
-                }
-                case 0x2A: // DATETIME2N
-                {
-                    int scale = Byte();
-                    int n = Byte();
-                    if (n == 0) return null;
-                    byte[] b = Take(n);
-                    long time = 0;
-                    for (int i = n - 4; i >= 0; i--) time = time * 256 + b[i];
-                    int days = b[n - 3] | (b[n - 2] << 8) | (b[n - 1] << 16);
-                    return new DateTime(1, 1, 1).AddDays(days).AddTicks(time * (long)Math.Pow(10, 7 - scale));
                 }
                 case 0xA5: case 0xA7: case 0xAD: case 0xAF: case 0xE7: case 0xEF: // (N)(VAR)CHAR, (VAR)BINARY
                 {
@@ -564,15 +537,6 @@ namespace SqlServerStandIn
                     }
                     if (!text) return data;
                     return type == 0xE7 || type == 0xEF ? Encoding.Unicode.GetString(data) : Encoding.GetEncoding(1252).GetString(data);
-                }
-                case 0x22: case 0x23: case 0x63: // IMAGE TEXT NTEXT
-                {
-                    Int();
-                    if (type != 0x22) Take(5);
-                    int n = Int();
-                    if (n == -1) return null;
-                    byte[] data = Take(n);
-                    return type == 0x22 ? (object)data : type == 0x63 ? Encoding.Unicode.GetString(data) : Encoding.GetEncoding(1252).GetString(data);
                 }
                 default:
                     throw new SqlError(8009, "The stand-in does not read parameters of TDS type 0x" + type.ToString("X2") + ".");

@@ -42,8 +42,7 @@ namespace SqlServerStandIn
 
         static readonly Dictionary<string, string> Renames = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
-            { "ISNULL", "ifnull" }, { "RIGHT", "tsql_right" }, { "LEFT", "tsql_left" }, { "SCOPE_IDENTITY", "last_insert_rowid" },
-            { "CHARINDEX", "tsql_charindex" }
+            { "ISNULL", "ifnull" }, { "RIGHT", "tsql_right" }, { "SCOPE_IDENTITY", "last_insert_rowid" }
         };
 
         public static List<string> Tokenize(string sql)
@@ -338,36 +337,6 @@ namespace SqlServerStandIn
             }
         }
 
-        [SqliteFunction(Name = "tsql_left", Arguments = 2, FuncType = FunctionType.Scalar)]
-        class LeftFunction : SqliteFunction
-        {
-            public override object Invoke(object[] a)
-            {
-                if (a[0] is DBNull || a[0] == null) return null;
-                string s = Convert.ToString(a[0], CultureInfo.InvariantCulture);
-                return s.Substring(0, Math.Min(s.Length, Convert.ToInt32(a[1])));
-            }
-        }
-
-        [SqliteFunction(Name = "tsql_charindex", Arguments = 2, FuncType = FunctionType.Scalar)]
-        class CharIndexFunction : SqliteFunction
-        {
-            public override object Invoke(object[] a)
-            {
-                if (a[0] is DBNull || a[1] is DBNull) return null;
-                return (long)Convert.ToString(a[1]).IndexOf(Convert.ToString(a[0]), StringComparison.OrdinalIgnoreCase) + 1;
-            }
-        }
-
-        [SqliteFunction(Name = "len", Arguments = 1, FuncType = FunctionType.Scalar)]
-        class LenFunction : SqliteFunction
-        {
-            public override object Invoke(object[] a)
-            {
-                return a[0] is DBNull ? null : (object)(long)Convert.ToString(a[0], CultureInfo.InvariantCulture).TrimEnd(' ').Length;
-            }
-        }
-
         [SqliteFunction(Name = "getdate", Arguments = 0, FuncType = FunctionType.Scalar)]
         class GetDateFunction : SqliteFunction
         {
@@ -425,7 +394,6 @@ namespace SqlServerStandIn
                 if (type.Contains("float") || type.Contains("real") || type.Contains("decimal") || type.Contains("numeric") || type.Contains("money"))
                     return Convert.ToDouble(v, CultureInfo.InvariantCulture);
                 if (type == "bit") return Convert.ToDouble(v, CultureInfo.InvariantCulture) != 0 ? 1L : 0L;
-                if (a.Length > 2 && Convert.ToInt32(a[2]) == 101) return ParseDate(v).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                 return Convert.ToString(v, CultureInfo.InvariantCulture);
             }
         }
