@@ -65,5 +65,7 @@ http {
 CONF
 launch nginx nginx -c "$run/nginx.conf" -p "$run/nginx"
 for port in 14330 8089 9000 8088; do wait_port $port; done
-curl -sf -o /dev/null "http://127.0.0.1:8088/Service1.svc?wsdl" || { echo "Service1.svc?wsdl did not answer; see $run/fastcgi.log" >&2; exit 1; }
+curl -sf -o /dev/null -H 'Content-Type: text/xml; charset=utf-8' -H 'SOAPAction: "http://tempuri.org/IService1/GetData"' \
+  --data '<s:Envelope xmlns:s="http://schemas.xmlsoap.org/soap/envelope/"><s:Body><GetData xmlns="http://tempuri.org/"><value>5</value></GetData></s:Body></s:Envelope>' \
+  "http://127.0.0.1:8088/Service1.svc" || { echo "Service1.svc did not answer GetData; see $run/fastcgi.log" >&2; exit 1; }
 echo "http://127.0.0.1:8088/Service1.svc"
