@@ -7,12 +7,13 @@ namespace Credentialhandler
 	
 	/// <summary>
 	/// Encrypts passwords with a one way encryption algorithm specifically used for passwords.
-	/// Passwords are encrypted using SHA1 Message Digest
+	/// Passwords are encrypted using PBKDF2 (HMAC-SHA1) with many iterations
 	/// </summary>
 	public class CredentialHandler
 	{
 		private static byte[] m_Key = new byte[8]; 
 		private static byte[] m_IV = new byte[8];
+		private const int iHashIterations = 100000;
 		
 		public string UserName = null;
 		public string Password = null;
@@ -27,7 +28,9 @@ namespace Credentialhandler
 			OK,
 			ERROR
 		}
+		[ThreadStatic]
 		public static StatusCodes StatusCode = StatusCodes.OK;
+		[ThreadStatic]
 		public static string StatusMessage = string.Empty;
 
 		public CredentialHandler()
@@ -45,7 +48,7 @@ namespace Credentialhandler
 		}
 
 		/// <summary>
-		/// Encrypt the given string using the SHA1 algorithm.
+		/// Encrypt the given string using PBKDF2 (HMAC-SHA1) with iHashIterations iterations.
 		/// </summary>
 		
 		public  string EncryptPassword()
@@ -79,8 +82,7 @@ namespace Credentialhandler
 				tmpPassSource.CopyTo(tmpSource, tmpUserNameSource.Length);
 				tmpSaltSource.CopyTo(tmpSource, tmpUserNameSource.Length + tmpPassSource.Length);
 
-				System.Security.Cryptography.SHA1 md5 = System.Security.Cryptography.SHA1.Create();
-				tmpHash = md5.ComputeHash(tmpSource);
+				tmpHash = new System.Security.Cryptography.Rfc2898DeriveBytes(tmpSource, tmpSaltSource, iHashIterations).GetBytes(20);
 				StringBuilder sOutput = new StringBuilder(2 * tmpHash.Length);
 				sOutput.Append("0x");
 				
@@ -199,7 +201,7 @@ namespace Credentialhandler
 
 
 				System.Security.Cryptography.SHA1 md5 = System.Security.Cryptography.SHA1.Create();
-				byte[] tmpHash = md5.ComputeHash(tmpUserPassSalt);
+				byte[] tmpHash = new System.Security.Cryptography.Rfc2898DeriveBytes(tmpUserPassSalt, tmpByteExistingSaltSource_Pass, iHashIterations).GetBytes(20);
 				StringBuilder sOutput = new StringBuilder(2 * tmpHash.Length);
 				sOutput.Append("0x");
 				//build the encrypted string
@@ -207,10 +209,10 @@ namespace Credentialhandler
 				for (i=0; i < tmpHash.Length; i++)
 					sOutput.AppendFormat(cult, "{0:X2}", tmpHash[i]);
 
-				//Check the password if equal then return true
+				//Check the password if equal, or equal to a single SHA1 pass stored before, then return true
 				//ELse return false
 				string existingPass = sOutput.ToString();
-				if (existingPass.Trim() == pEncriptedPassword.Trim())
+				if (existingPass.Trim() == pEncriptedPassword.Trim() || "0x" + BitConverter.ToString(md5.ComputeHash(tmpUserPassSalt)).Replace("-", "") == pEncriptedPassword.Trim())
 				{
 					StatusCode = StatusCodes.OK;
 					StatusMessage = string.Empty;

@@ -1,4 +1,8 @@
+using System;
+using System.Linq;
+using System.Security.Cryptography;
 using System.ServiceModel;
+using System.Text;
 using Credentialhandler;
 using Xunit;
 
@@ -25,6 +29,11 @@ namespace GarneVo.Tests
             Assert.True(new CredentialHandler("OFFICER7", "Secret123").VerifyPassword(hash, handler.SaltValue));
             Assert.False(new CredentialHandler("officer7", "Secret124").VerifyPassword(hash, handler.SaltValue));
             Assert.Equal("Invalid Password", CredentialHandler.StatusMessage);
+            // stretched, not one SHA-1 pass over user, password and salt; a hash stored as one SHA-1 pass still verifies
+            byte[] salt = Enumerable.Range(0, 8).Select(i => (byte)(Convert.ToByte(handler.SaltValue.Substring(2 * i, 2), 16) ^ "Secret12"[i])).ToArray();
+            string sha1 = "0x" + BitConverter.ToString(SHA1.Create().ComputeHash(Encoding.ASCII.GetBytes("OFFICER7Secret123").Concat(salt).ToArray())).Replace("-", "");
+            Assert.NotEqual(sha1, hash);
+            Assert.True(new CredentialHandler("officer7", "Secret123").VerifyPassword(sha1, handler.SaltValue));
         }
 
         [Fact]
