@@ -183,7 +183,7 @@ CREATE TABLE dbo.ets_createmovingticket (
     CreatedDate datetime NULL
 )
 GO
--- The court's answers for the tickets sent to it; dates are yyyyMMdd text; caseStatusCode C = unserved.
+-- The court's answers for the tickets sent to it; dates are yyyyMMdd text; caseStatusCode C = unserved, S = served.
 CREATE TABLE dbo.eTS_ResponseMovingTicket (
     ticketPrefix varchar(4) NOT NULL,
     ticketnumber varchar(6) NOT NULL,
@@ -314,6 +314,13 @@ GO
 CREATE PROCEDURE dbo.USP_GetUnservedTicketsUpdateStatus @TicketNumber varchar(11) AS
 BEGIN
     SELECT courtCode, ticketnumber AS ticketNumber, ticketPrefix FROM eTS_ResponseMovingTicket
+    WHERE caseStatusCode = 'C' AND LTRIM(RTRIM(ticketPrefix)) + RIGHT('000000' + ISNULL(ticketnumber, ''), 6) = @TicketNumber;
+END
+GO
+-- The court has marked the ticket served.
+CREATE PROCEDURE dbo.USP_UnservedTicketsUpdateStatus @TicketNumber varchar(11) AS
+BEGIN
+    UPDATE eTS_ResponseMovingTicket SET caseStatusCode = 'S'
     WHERE caseStatusCode = 'C' AND LTRIM(RTRIM(ticketPrefix)) + RIGHT('000000' + ISNULL(ticketnumber, ''), 6) = @TicketNumber;
 END
 GO

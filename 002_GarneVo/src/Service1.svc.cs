@@ -49,7 +49,7 @@ namespace GarneVo
             string strtest = string.Empty;
             if (ds.Tables[0].Rows.Count > 0)
             {
-                strtest = ds.Tables[0].Rows[0][0].ToString();
+                strtest = string.Concat(ds.Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
                 return strtest;
             }
             else
@@ -85,6 +85,8 @@ namespace GarneVo
 
                         if (ch.VerifyPassword(strDBPassword, strDBSalt)==true)
                         {
+                            ds.Tables[0].Columns.Remove("Password");
+                            ds.Tables[0].Columns.Remove("SaltValue");
                             result = JsonConvert.SerializeObject(ds);
                             return result;
                         }
@@ -456,7 +458,7 @@ namespace GarneVo
                             if (ds.Tables[i].Rows.Count > 0)
                             {
                                 {
-                                    jsonresult = ds.Tables[i].Rows[0][0].ToString();
+                                    jsonresult = string.Concat(ds.Tables[i].Rows.Cast<DataRow>().Select(r => r[0]));
                                 }
                             }
 
@@ -468,7 +470,7 @@ namespace GarneVo
                                 {
 
                                     jsonresult = jsonresult.Replace("},{", ",");
-                                    jsonresult = jsonresult + "," + ds.Tables[i].Rows[0][0].ToString();
+                                    jsonresult = jsonresult + "," + string.Concat(ds.Tables[i].Rows.Cast<DataRow>().Select(r => r[0]));
                                     jsonresult = jsonresult.Replace("},{", ",");
                                 }
                             }
@@ -589,7 +591,7 @@ namespace GarneVo
                             {
                                 for (int j = 0; j < ds.Tables[i].Rows.Count; j++)
                                 {
-                                    jsonresult = ds.Tables[i].Rows[j][0].ToString();
+                                    jsonresult += ds.Tables[i].Rows[j][0].ToString();
                                 }
                             }
 
@@ -920,7 +922,7 @@ namespace GarneVo
                     isuserexist.ModifiedBy = user.ModifiedBy;
                     isuserexist.ModifiedDate = user.ModifiedDate;
                     isuserexist.RecordStatus = user.RecordStatus;
-                    if (user.AgencyId.Contains(','))
+                    if (user.AgencyId != null && user.AgencyId.Contains(','))
                     {
                         string[] split = user.AgencyId.Split(',');
 
@@ -933,7 +935,7 @@ namespace GarneVo
                     }
                     else
                     {
-                        isuserexist.AgencyId = user.AgencyId.Trim();
+                        isuserexist.AgencyId = user.AgencyId?.Trim();
 
                     }
                     isuserexist.Email = user.Email;
@@ -995,7 +997,11 @@ namespace GarneVo
                                 masterdate = Distinctrecords.Distinct().Select(x => new { x.EffectiveDate }).ToList()[0].EffectiveDate.ToString();
                             }
 
-                            CreateGroupUserInfo(split[i], user.UserId, masterdate, "ADMIN","LOCALUPDATE");
+                            string groupresult = CreateGroupUserInfo(split[i], user.UserId, masterdate, "ADMIN","LOCALUPDATE");
+                            if (groupresult != "Inserted Successfully")
+                            {
+                                return groupresult;
+                            }
                         }
                     }
                 }
@@ -1042,8 +1048,9 @@ namespace GarneVo
 
                 return "Successfully Changed";
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                return ex.Message.ToString();
             }
             return "";
         }
@@ -1513,17 +1520,20 @@ namespace GarneVo
 
                     if (isservicecalledsuccessfully)
                     {
-                        if (table != null && table == "")
+                        if (table != null && table != "")
                         {
                             using (SqlCommand cmdup = new SqlCommand("USP_UnservedTicketsUpdateStatus", con))
                             {
+                                cmdup.CommandType = CommandType.StoredProcedure;
                                 con.Open();
                                 cmdup.Parameters.Clear();
                                 cmdup.Parameters.AddWithValue("@TicketNumber", table);
                                 cmdup.ExecuteNonQuery();
                                 con.Close();
                             }
-
+                        }
+                        else
+                        {
                             TicketNumberError.Add("Error:" + table);
                         }
                     }
@@ -1532,6 +1542,10 @@ namespace GarneVo
             }
             catch (Exception ex)
             {
+                if (con.State == ConnectionState.Open)
+                {
+                    con.Close();
+                }
                 result = ex.Message.ToString();
                 return result;
             }
@@ -1834,6 +1848,7 @@ namespace GarneVo
             FileStream fs = new FileStream(@"C:\Users\demouser\Pictures\1.png", FileMode.Open, FileAccess.Read);
             byte[] imgbyte = new byte[fs.Length];
             fs.Read(imgbyte, 0, imgbyte.Length);
+            fs.Close();
             SqlCommand cmd = new SqlCommand("update HQ_TR130CitationNotes set CitingOfficerSign = @photo,LocationSkech=@photo", con);
             cmd.Parameters.AddWithValue("@photo", imgbyte);
             con.Open();
@@ -1881,7 +1896,7 @@ namespace GarneVo
             {
                 if (Mode.ToUpper() == "ADD")
                 {
-                    var QueryForGroup = dcdetails.HQ_GroupUsers.Where(t => t.GroupName.Contains(GroupName)).Count();
+                    var QueryForGroup = dcdetails.HQ_GroupUsers.Where(t => t.GroupName == GroupName).Count();
                     if (QueryForGroup > 0)
                     {
                         return "Group Name Already Exist's   " + QueryForGroup.ToString();

@@ -42,14 +42,19 @@ namespace GarneVo.Tests
         }
 
         [Fact]
-        public void TicketsAreMarkedAtTheCourtOnceAndRefusedTheSecondTime()
+        public void TicketsAreMarkedAtTheCourtOnceServedHereAndRefusedTheSecondTime()
         {
             string prefix = Prefix(), officer = Service.NewId("o");
             Response(prefix, "101", "C", officer);
             Response(prefix, "102", "C", officer);
             string tickets = prefix + "000101," + prefix + "000102";
-            Assert.Empty(Service.Json(Service.Call(s => s.UpdateTicketStatus(tickets)))["unsavedTicketList"]);
+            JObject marked = Service.Json(Service.Call(s => s.UpdateTicketStatus(tickets + ",")));
+            Assert.Empty(marked["unsavedTicketList"]);
+            Assert.Equal(new[] { "Error:" }, marked["unmarkedTicketlist"].Select(t => (string)t));
+            Assert.Equal("", Service.Call(s => s.listallunservedticketsJSON(prefix + "000101")));
+            Service.Sql("UPDATE eTS_ResponseMovingTicket SET caseStatusCode = 'C' WHERE ticketPrefix = @p0", prefix);
             Assert.Equal(tickets.Split(','), Service.Json(Service.Call(s => s.UpdateTicketStatus(tickets)))["unsavedTicketList"].Select(t => (string)t));
+            Assert.Equal(prefix + "000101", Service.Call(s => s.listallunservedticketsJSON(prefix + "000101")));
         }
 
         [Fact]

@@ -34,6 +34,8 @@ namespace GarneVo.Tests
             Assert.Equal("Successfully Changed", Service.Call(s => s.ChangePassword(json)));
             JObject login = Service.Json(Service.Call(s => s.validatelogin(user, "Secret123")));
             Assert.Equal(user, (string)login["Loginauthentication"][0]["UserId"]);
+            Assert.Null(login["Loginauthentication"][0]["Password"]);
+            Assert.Null(login["Loginauthentication"][0]["SaltValue"]);
             Assert.Equal("", Service.Call(s => s.validatelogin(user, "Secret124")));
             Assert.Equal("", Service.Call(s => s.validatelogin(Service.NewId("nobody"), "Secret123")));
         }
@@ -109,7 +111,7 @@ namespace GarneVo.Tests
             Assert.Equal("Ann  Lee", (string)all["HQUsers"].Single(u => (string)u["UserId"] == officer)["OfficerName"]);
             JObject mine = Service.Json(Service.Call(s => s.listallusers(sup)));
             Assert.Equal(new[] { officer, sup }.OrderBy(x => x), mine["GroupListByUser"].Select(u => (string)u["UserId"]));
-            Assert.Equal(new[] { officer, sup }.Min(), Service.Call(s => s.listallusersJSON(sup)));
+            Assert.Equal(string.Concat(new[] { officer, sup }.OrderBy(x => x)), Service.Call(s => s.listallusersJSON(sup)));
         }
     }
 }
