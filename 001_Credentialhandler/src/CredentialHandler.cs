@@ -120,7 +120,7 @@ namespace Credentialhandler
 
 				//Encript the password with salt
 				System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
-				string newPass = this.Password.Trim().Substring(0, 8).ToString();
+				string newPass = this.Password.Trim().Substring(0, 8);
 				byte[] tmpSource  = enc.GetBytes(newPass);
 				BitArray tmpBitSource_Pass = new BitArray(tmpSource);
 				
@@ -161,7 +161,7 @@ namespace Credentialhandler
 			j= 1;
 			try
 			{
-				for (i = 0; i <= 7; i++)
+				for (i = 0; i < iSaltLengthInBytes; i++)
 				{
 					tmpByteExistingSaltSource[i] = System.Convert.ToByte(int.Parse(this.ExistingSaltValue.Substring(j - 1, 2), System.Globalization.NumberStyles.HexNumber));
 					j = j + 2;
@@ -182,25 +182,25 @@ namespace Credentialhandler
 				//Encript the password with salt
 				//First get the saltvalue from database and convert that from byte string to the byte array
 				
-				byte[] tmpByteSource_SaltINDB = enc.GetBytes(userName.ToUpper());
+				byte[] tmpUserNameSource = enc.GetBytes(userName.ToUpper());
 
 				byte[] tmpSource = enc.GetBytes(newPass);
 				BitArray tmpBitSource_Pass = new BitArray(tmpSource);
 				
 				BitArray tmpBitSource_Salt = new BitArray(tmpByteExistingSaltSource);
 				tmpBitSource_Salt.Xor(tmpBitSource_Pass);
-				tmpByteExistingSaltSource_Pass = new byte[8];
+				tmpByteExistingSaltSource_Pass = new byte[iSaltLengthInBytes];
 				tmpBitSource_Salt.CopyTo(tmpByteExistingSaltSource_Pass, 0);
 
 				tmpSource = enc.GetBytes(pass);
-				byte [] tmpUserPassSalt = new byte[tmpByteSource_SaltINDB.Length + tmpSource.Length + tmpByteExistingSaltSource_Pass.Length];
+				byte [] tmpUserPassSalt = new byte[tmpUserNameSource.Length + tmpSource.Length + tmpByteExistingSaltSource_Pass.Length];
 
-				tmpByteSource_SaltINDB.CopyTo(tmpUserPassSalt,0);
-				tmpSource.CopyTo(tmpUserPassSalt, tmpByteSource_SaltINDB.Length);
-				tmpByteExistingSaltSource_Pass.CopyTo(tmpUserPassSalt, tmpByteSource_SaltINDB.Length + tmpSource.Length);
+				tmpUserNameSource.CopyTo(tmpUserPassSalt,0);
+				tmpSource.CopyTo(tmpUserPassSalt, tmpUserNameSource.Length);
+				tmpByteExistingSaltSource_Pass.CopyTo(tmpUserPassSalt, tmpUserNameSource.Length + tmpSource.Length);
 
 
-				System.Security.Cryptography.SHA1 md5 = System.Security.Cryptography.SHA1.Create();
+				System.Security.Cryptography.SHA1 sha1 = System.Security.Cryptography.SHA1.Create();
 				byte[] tmpHash = new System.Security.Cryptography.Rfc2898DeriveBytes(tmpUserPassSalt, tmpByteExistingSaltSource_Pass, iHashIterations).GetBytes(20);
 				StringBuilder sOutput = new StringBuilder(2 * tmpHash.Length);
 				sOutput.Append("0x");
@@ -212,7 +212,7 @@ namespace Credentialhandler
 				//Check the password if equal, or equal to a single SHA1 pass stored before, then return true
 				//ELse return false
 				string existingPass = sOutput.ToString();
-				if (existingPass.Trim() == pEncriptedPassword.Trim() || "0x" + BitConverter.ToString(md5.ComputeHash(tmpUserPassSalt)).Replace("-", "") == pEncriptedPassword.Trim())
+				if (existingPass.Trim() == pEncriptedPassword.Trim() || "0x" + BitConverter.ToString(sha1.ComputeHash(tmpUserPassSalt)).Replace("-", "") == pEncriptedPassword.Trim())
 				{
 					StatusCode = StatusCodes.OK;
 					StatusMessage = string.Empty;
