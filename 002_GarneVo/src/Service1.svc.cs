@@ -46,15 +46,15 @@ namespace GarneVo
         }
         private string GetDatads(DataSet ds)
         {
-            string strtest = string.Empty;
+            string result = string.Empty;
             if (ds.Tables[0].Rows.Count > 0)
             {
-                strtest = string.Concat(ds.Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
-                return strtest;
+                result = string.Concat(ds.Tables[0].Rows.Cast<DataRow>().Select(r => r[0]));
+                return result;
             }
             else
             {
-                return strtest;
+                return result;
             }
         }
         #region MDT
@@ -1481,15 +1481,15 @@ namespace GarneVo
                 List<string> lstunsavedtickets = new List<string>();
                 List<string> TicketNumberError = new List<string>();
                 SqlCommand cmd = new SqlCommand("USP_GetUnservedTicketsUpdateStatus", con);
-                string[] tables = Ticketnumbers.Split(',');
-                foreach (string table in tables)
+                string[] ticketNumberList = Ticketnumbers.Split(',');
+                foreach (string ticketNumber in ticketNumberList)
                 {
                     bool isservicecalledsuccessfully = true;
                     string VendorID = System.Configuration.ConfigurationManager.AppSettings["VendorID"].ToString();
                     string applicationID = System.Configuration.ConfigurationManager.AppSettings["ApplicationID"].ToString();
                     cmd.Parameters.Clear();
                     cmd.CommandType = CommandType.StoredProcedure;
-                    cmd.Parameters.AddWithValue("@TicketNumber", table);
+                    cmd.Parameters.AddWithValue("@TicketNumber", ticketNumber);
                     con.Open();
                     SqlDataReader reader = cmd.ExecuteReader();
                     if (reader != null)
@@ -1511,7 +1511,7 @@ namespace GarneVo
                             }
                             catch (Exception)
                             {
-                                lstunsavedtickets.Add(table);
+                                lstunsavedtickets.Add(ticketNumber);
                                 isservicecalledsuccessfully = false;
                             }
                         }
@@ -1520,21 +1520,21 @@ namespace GarneVo
 
                     if (isservicecalledsuccessfully)
                     {
-                        if (table != null && table != "")
+                        if (ticketNumber != null && ticketNumber != "")
                         {
                             using (SqlCommand cmdup = new SqlCommand("USP_UnservedTicketsUpdateStatus", con))
                             {
                                 cmdup.CommandType = CommandType.StoredProcedure;
                                 con.Open();
                                 cmdup.Parameters.Clear();
-                                cmdup.Parameters.AddWithValue("@TicketNumber", table);
+                                cmdup.Parameters.AddWithValue("@TicketNumber", ticketNumber);
                                 cmdup.ExecuteNonQuery();
                                 con.Close();
                             }
                         }
                         else
                         {
-                            TicketNumberError.Add("Error:" + table);
+                            TicketNumberError.Add("Error:" + ticketNumber);
                         }
                     }
                 }
@@ -1557,12 +1557,12 @@ namespace GarneVo
             try
             {
                 dbdata datamodal = JsonConvert.DeserializeObject<dbdata>(Citationdetails);
-                HQ_TR130CitationNote citationNote = datamodal.HQ_TR130CitationNotes[0];
-                HQ_TR130CitationNote citationnote = dcdetails.GetTable<HQ_TR130CitationNote>().Where(p => p.CitationNo.Trim() == citationNote.CitationNo.Trim()).Single();
+                HQ_TR130CitationNote postedNote = datamodal.HQ_TR130CitationNotes[0];
+                HQ_TR130CitationNote citationnote = dcdetails.GetTable<HQ_TR130CitationNote>().Where(p => p.CitationNo.Trim() == postedNote.CitationNo.Trim()).Single();
                 if (citationnote != null)
                 {
-                    citationnote.OfficerNotes = citationNote.OfficerNotes;
-                    citationnote.Modifiedby = citationNote.Modifiedby;
+                    citationnote.OfficerNotes = postedNote.OfficerNotes;
+                    citationnote.Modifiedby = postedNote.Modifiedby;
                     dcdetails.SubmitChanges();
                     return result;
                 }
@@ -1917,10 +1917,10 @@ namespace GarneVo
                         bupdate = true;
                     }
                 }
-                string[] offlength = OfficerID.Split(',');
-                if (offlength.Count() > 0)
+                string[] officerIds = OfficerID.Split(',');
+                if (officerIds.Count() > 0)
                 {
-                    foreach (string strofficerid in offlength)
+                    foreach (string strofficerid in officerIds)
                     {
                         HQ_GroupUser groupuser = new HQ_GroupUser();
 
