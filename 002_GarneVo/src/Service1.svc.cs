@@ -167,7 +167,6 @@ namespace GarneVo
                 DataSet ds = new DataSet();
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(ds, "GroupListByUser");
-                string result = string.Empty;
                 return GetDatads(ds);
             }
             catch (Exception ex)
@@ -220,7 +219,6 @@ namespace GarneVo
                 DataSet ds = new DataSet();
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(ds, "GETAllUnservedTickets");
-                string result = string.Empty;
                 return GetDatads(ds);
             }
             catch (Exception ex)
@@ -273,7 +271,6 @@ namespace GarneVo
                 DataSet ds = new DataSet();
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(ds, "GroupListByUser");
-                string result = string.Empty;
                 return GetDatads(ds);
             }
             catch (Exception ex)
@@ -322,7 +319,6 @@ namespace GarneVo
                 DataSet ds = new DataSet();
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(ds, "JSON_F52E2B61-18A1-11d1-B105-00805F49916B");
-                string result = string.Empty;
                 return GetDatads(ds);
             }
             catch (Exception ex)
@@ -395,7 +391,6 @@ namespace GarneVo
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 DataSet ds = new DataSet();
                 da.Fill(ds, "GlobalCount");
-                string result = string.Empty;
                 return GetDatads(ds);
             }
             catch (Exception ex)
@@ -522,7 +517,6 @@ namespace GarneVo
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 DataSet ds = new DataSet();
                 da.Fill(ds, "HQ_GetTickets");
-                string jsonresult = string.Empty;
                 if (ds != null)
                 {
                     ds.Tables[0].TableName = "GetCount";
@@ -752,7 +746,6 @@ namespace GarneVo
                 DataSet ds = new DataSet();
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(ds, "SearchUsers");
-                string result = string.Empty;
                 return GetDatads(ds);
             }
             catch (Exception)
@@ -884,7 +877,7 @@ namespace GarneVo
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
             return "Inserted Successfully";
         }
@@ -894,7 +887,7 @@ namespace GarneVo
             {
                 dynamic dataobject = JObject.Parse(userdetails);
                 var GroupNames = "";
-                if (dataobject!=null && (dataobject.HQ_Users[0].GroupName.ToString()).ToString() != ""  && dataobject.HQ_UserAgencies[0].AgencyId.ToString() != "" && dataobject.HQ_UserGroups[0].GroupName.ToString() != "")
+                if (dataobject!=null && dataobject.HQ_Users[0].GroupName.ToString() != ""  && dataobject.HQ_UserAgencies[0].AgencyId.ToString() != "" && dataobject.HQ_UserGroups[0].GroupName.ToString() != "")
                 {
                     GroupNames = dataobject.HQ_UserGroups[0].GroupName.ToString();
                 }
@@ -1008,7 +1001,7 @@ namespace GarneVo
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
             return "Updated Successfully";
         }
@@ -1050,9 +1043,8 @@ namespace GarneVo
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
-            return "";
         }
         public string GetMovingTickets(string strCitationNo = "", string strstatetueid = "", string strOfficerName = "", string plate = "", string vin = "", string make = "", string model = "", string bodycolor = "", string bodystyle = "", string strdes = "", string strloc = "", string dtfromdate = "", string dttodate = "", string strofficerid = "", string strsex = "", string strdefname="",string strtype="",string stroffnotes="", string strbadge="", string strVehState = "", string strCallNo = "", string strGroupName = "", string strEthnicity = "", string strRace = "")
         {
@@ -1091,7 +1083,6 @@ namespace GarneVo
                 DataSet ds = new DataSet();
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(ds, "HQGetTickets");
-                string jsonresult = string.Empty;
                 return JsonConvert.SerializeObject(ds);
 
             }
@@ -1139,7 +1130,6 @@ namespace GarneVo
                 DataSet ds = new DataSet();
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(ds, "HQGetTickets");
-                string result = string.Empty;
                 return GetDatads(ds);
 
             }
@@ -1188,7 +1178,6 @@ namespace GarneVo
 
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(ds, "getuserid");
-            string result = string.Empty;
             return GetDatads(ds);
         }
         public string getYear()
@@ -1216,7 +1205,6 @@ namespace GarneVo
 
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(ds, "getyear");
-            string result = string.Empty;
             return GetDatads(ds);
         }
         public string GetDeviceDetails(string strDeviceId = "", string strDeviceName = "", string strMake = "", string strSerial = "", string strStatus = "")
@@ -1260,7 +1248,6 @@ namespace GarneVo
                 DataSet ds = new DataSet();
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
                 da.Fill(ds, "SearchDevices");
-                string result = string.Empty;
                 return GetDatads(ds);
             }
             catch (Exception)
@@ -1358,7 +1345,7 @@ namespace GarneVo
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
             return "Success";
         }
@@ -1427,7 +1414,7 @@ namespace GarneVo
 
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
 
         }
@@ -1441,13 +1428,12 @@ namespace GarneVo
                 SqlDataAdapter da = new SqlDataAdapter(cmd1);
                 DataSet ds = new DataSet();
                 da.Fill(ds, "GetViolation");
-                string result = string.Empty;
                 return GetDatads(ds);
             }
 
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
         }
         public string UpdateTicketStatusV0(string Ticketnumbers)
@@ -1467,7 +1453,7 @@ namespace GarneVo
             }
             catch (Exception ex)
             {
-                result = ex.Message.ToString();
+                result = ex.Message;
                 return result;
             }
             return result;
@@ -1502,11 +1488,11 @@ namespace GarneVo
                             mticket.applicationId = applicationID;
                             mticket.courtCode = Convert.ToInt32(reader["courtCode"].ToString());
                             mticket.ticketNumber = Convert.ToInt32(reader["ticketNumber"].ToString());
-                            mticket.ticketPrefix = (reader["ticketPrefix"].ToString());
+                            mticket.ticketPrefix = reader["ticketPrefix"].ToString();
                             mticket.vendorId = VendorID;
                             try
                             {
-                                var cresult = client.MarkTicketRequest(mticket);
+                                client.MarkTicketRequest(mticket);
 
                             }
                             catch (Exception)
@@ -1546,7 +1532,7 @@ namespace GarneVo
                 {
                     con.Close();
                 }
-                result = ex.Message.ToString();
+                result = ex.Message;
                 return result;
             }
             return result;
@@ -1573,7 +1559,7 @@ namespace GarneVo
             }
             catch (Exception ex)
             {
-                result = ex.Message.ToString();
+                result = ex.Message;
                 return result;
             }
             return result;
@@ -1598,7 +1584,7 @@ namespace GarneVo
             for (int i = 0; i <= wordsStatus.Length - 1; i++)
             {
                 DataColumn dc = new DataColumn();
-                dc.ColumnName = wordsStatus[i].ToString();
+                dc.ColumnName = wordsStatus[i];
                 dc.DefaultValue = 0;
                 dt.Columns.Add(dc);
 
@@ -1616,12 +1602,11 @@ namespace GarneVo
 
             DataRow drTotal = dt.NewRow();
             dt.Rows.Add(drTotal);
-            int chkresult = 0;
             if (dtcount.Tables.Count > 0)
             {
                 for (int j = 0; j <= wordsTicketType.Length - 1; j++)
                 {
-                    dt.Rows[j]["TICKETTYPE"] = wordsTicketType[j].ToString();
+                    dt.Rows[j]["TICKETTYPE"] = wordsTicketType[j];
                     for (int i = 0; i <= wordsStatus.Length - 1; i++)
                     {
                         DataRow[] datacount = dtcount.Tables[0].Select("Type='" + wordsStatus[i] + "' and TicketType='" + wordsTicketType[j] + "'");
@@ -1630,7 +1615,7 @@ namespace GarneVo
                             DataRow dr = dtcount.Tables[0].NewRow();
                             dr[0] = wordsStatus[i];
                             dr["Count"] = "0";
-                            dr["TicketType"] = wordsTicketType[j].ToString();
+                            dr["TicketType"] = wordsTicketType[j];
                             dtcount.Tables[0].Rows.Add(dr);
                             dtcount.Tables[0].AcceptChanges();
                             dt.Rows[j][wordsStatus[i]] = "0";
@@ -1657,7 +1642,6 @@ namespace GarneVo
                         }
 
 
-                        chkresult++;
                     }
                     dt.AcceptChanges();
                 }
@@ -1755,7 +1739,6 @@ namespace GarneVo
             DataSet ds = new DataSet();
             SqlDataAdapter da = new SqlDataAdapter(cmd);
             da.Fill(ds, "HQGetTickets");
-            string jsonresult = string.Empty;
             return JsonConvert.SerializeObject(ds);
 
         }
@@ -1835,8 +1818,6 @@ namespace GarneVo
             da.Fill(ds, "HQ_TR130CitationNotes");
 
 
-            string data = JsonConvert.SerializeObject(ds);
-
             imagesForCitation.CitingOfficerSign = (byte[])ds.Tables[0].Rows[0]["CitingOfficerSign"];
             imagesForCitation.LocationSkech = (byte[])ds.Tables[0].Rows[0]["LocationSkech"];
 
@@ -1864,7 +1845,6 @@ namespace GarneVo
 
             string myReportUrl = ConfigurationManager.AppSettings["ReportURL"];
             ReportViewer1.ServerReport.ReportServerUrl = new Uri(myReportUrl);
-            string transactionId = string.Empty;
             string fileName = string.Empty;
             string path = ConfigurationManager.AppSettings["ReportPath"];
 
@@ -1942,7 +1922,7 @@ namespace GarneVo
             }
             catch (Exception ex)
             {
-                return ex.Message.ToString();
+                return ex.Message;
             }
             return "Inserted Successfully";
         }
@@ -1972,7 +1952,6 @@ namespace GarneVo
 
                 DataSet ds = new DataSet();
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
-                string jsonresult = string.Empty;
                 da.Fill(ds, "HQLookUpTickets");
                 return JsonConvert.SerializeObject(ds);
             }
@@ -2006,9 +1985,7 @@ namespace GarneVo
 
                 DataSet ds = new DataSet();
                 SqlDataAdapter da = new SqlDataAdapter(cmd);
-                string jsonresult = string.Empty;
                 da.Fill(ds, "JSON_F52E2B61-18A1-11d1-B105-00805F49916B");
-                string result = string.Empty;
                 return GetDatads(ds);
             }
             catch (Exception ex)
